@@ -37,16 +37,14 @@ namespace Calceng.Pages
             try
             {
 
-           // Convert.ToInt16 rejects a fraction such as "1.5" and anything outside -32768 to
-           // 32767, and the catch then leaves every line empty.
-           textBlock3.Text = "Sin: " + Convert.ToString(Math.Sin(Convert.ToInt16(textBox1.Text)));
-                textBlock4.Text = "Cos: " + Convert.ToString(Math.Cos(Convert.ToInt16(textBox1.Text)));
-                textBlock5.Text = "Tan: " + Convert.ToString(Math.Tan(Convert.ToInt16(textBox1.Text)));
-                textBlock6.Text = "Sinh: " + Convert.ToString(Math.Sinh(Convert.ToInt16(textBox1.Text)));
-              textBlock7.Text = "Cosh: " + Convert.ToString(Math.Cosh(Convert.ToInt16(textBox1.Text)));
+           textBlock3.Text = "Sin: " + Convert.ToString(Math.Sin(Convert.ToDouble(textBox1.Text)));
+                textBlock4.Text = "Cos: " + Convert.ToString(Math.Cos(Convert.ToDouble(textBox1.Text)));
+                textBlock5.Text = "Tan: " + Convert.ToString(Math.Tan(Convert.ToDouble(textBox1.Text)));
+                textBlock6.Text = "Sinh: " + Convert.ToString(Math.Sinh(Convert.ToDouble(textBox1.Text)));
+              textBlock7.Text = "Cosh: " + Convert.ToString(Math.Cosh(Convert.ToDouble(textBox1.Text)));
                 // Cosh and Sinh become infinite for large inputs, which is printed as the text,
                 // not thrown.
-                textBlock8.Text = "Tanh: " + Convert.ToString(Math.Tanh(Convert.ToInt16(textBox1.Text)));
+                textBlock8.Text = "Tanh: " + Convert.ToString(Math.Tanh(Convert.ToDouble(textBox1.Text)));
            }
             catch (Exception)
                 {
