@@ -64,10 +64,12 @@ namespace System.Windows
             foreach (var attribute in xaml.Attributes().Where(a => !a.IsNamespaceDeclaration))
             {
                 string member = attribute.Name == X + "Name" ? "Name" : attribute.Name.Namespace == XNamespace.None ? attribute.Name.LocalName : null;
+                if (member == null)
+                    continue;
                 if (member == "Name")
                     ((FrameworkElement)component).Names[attribute.Value] = element;
-                var handler = member == null ? null : element.GetType().GetEvent(member);
-                var property = member == null ? null : element.GetType().GetProperty(member);
+                var handler = element.GetType().GetEvent(member);
+                var property = element.GetType().GetProperty(member);
                 if (handler != null)
                 {
                     var method = component.GetType().GetMethod(attribute.Value, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
