@@ -33,10 +33,14 @@ namespace Microsoft.Phone.Controls
                 return false;
             }
             var pageClass = (string)xaml.Attribute(Application.X + "Class");
-            var page = pageClass == null ? new PhoneApplicationPage()
-                : (PhoneApplicationPage)Activator.CreateInstance(Application.Current.GetType().Assembly.GetType(pageClass));
+            PhoneApplicationPage page;
             if (pageClass == null)
+            {
+                page = new PhoneApplicationPage();
                 Application.LoadComponent(page, source);
+            }
+            else
+                page = (PhoneApplicationPage)Activator.CreateInstance(Application.Current.GetType().Assembly.GetType(pageClass));
             page.NavigationService = new NavigationService(this);
             if (Content != null)
                 backStack.Push((CurrentSource, Content));

@@ -69,13 +69,12 @@ namespace System.Windows
                 if (member == "Name")
                     ((FrameworkElement)component).Names[attribute.Value] = element;
                 var handler = element.GetType().GetEvent(member);
-                var property = element.GetType().GetProperty(member);
                 if (handler != null)
                 {
                     var method = component.GetType().GetMethod(attribute.Value, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                     handler.AddEventHandler(element, Delegate.CreateDelegate(handler.EventHandlerType, component, method));
                 }
-                else if (property != null)
+                else if (element.GetType().GetProperty(member) is PropertyInfo property)
                 {
                     property.SetValue(element, property.PropertyType.IsAssignableFrom(typeof(string)) ? attribute.Value
                         : TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString(attribute.Value));

@@ -29,10 +29,12 @@ namespace Phone
                 var element = words.Length > 1 ? ((FrameworkElement)frame.Content).FindName(words[1]) : null;
                 try
                 {
-                    if (line == "back" && !frame.CanGoBack)
-                        break;
                     if (line == "back")
+                    {
+                        if (!frame.CanGoBack)
+                            break;
                         frame.GoBack();
+                    }
                     else if (words[0] == "tap" && element is UIElement target)
                         target.Tap();
                     else if (words[0] == "type" && element is TextBox box && words.Length == 3)
