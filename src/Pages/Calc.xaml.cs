@@ -20,8 +20,8 @@ namespace Calceng.Pages
         /// </summary>
         double temp, res;
         /// <summary>
-        /// str holds the pending operator; null until one is pressed, so "=" matches no case and
-        /// does nothing.
+        /// str holds the pending operator; null until one is pressed and again after each result,
+        /// so "=" matches no case and does nothing.
         /// </summary>
         string str, previousText;
 
@@ -149,16 +149,19 @@ namespace Calceng.Pages
                        res=temp+operand;
                        // The "+" case adds no space before the operand, unlike the other cases.
                        textBlock1.Text = textBlock1.Text + operand+" = "+res.ToString();
+                       textBlock2.Text = res.ToString();
                        IsComplete = true;
                         break;
                     case "-":
                         res = temp - operand;
                         textBlock1.Text = textBlock1.Text +" "+operand+" = "+res.ToString();
+                        textBlock2.Text = res.ToString();
                         IsComplete = true;
                         break;
                     case "*":
                         res = temp * operand;
                         textBlock1.Text = textBlock1.Text+" "+ operand+" = "+res.ToString();
+                        textBlock2.Text = res.ToString();
                         IsComplete = true;
                         break;
                     case "/":
@@ -172,11 +175,13 @@ namespace Calceng.Pages
                         }
                         res = temp / operand;
                         textBlock1.Text = textBlock1.Text + " "+operand+" = "+res.ToString();
+                        textBlock2.Text = res.ToString();
                         IsComplete = true;
                         break;
                    
 
                 }
+                str = null;
 
             }
             catch (Exception)

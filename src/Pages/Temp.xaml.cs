@@ -14,9 +14,11 @@ namespace Calceng.Pages
         private void button3_Click(object sender, RoutedEventArgs e)
         {
             
-                // An unparseable entry throws, and the catch leaves the last results on screen.
+                // Both results are cleared first, so an unparseable entry, which throws, leaves them blank.
                 try
                 {
+                    textBlock2.Text = String.Empty;
+                    textBlock11.Text = String.Empty;
                     double celsius=Convert.ToDouble(textBox1.Text);
                  
                 // Fahrenheit = C × 1.8 + 32 and Kelvin = C + 273.15. For example, 100 gives 212
@@ -37,6 +39,8 @@ namespace Calceng.Pages
         {
             try
             {
+                textBlock5.Text = String.Empty;
+                textBlock4.Text = String.Empty;
                 double fahrenheit=Convert.ToDouble(textBox2.Text);
                 // 5.0 / 9 keeps the division in floating point; 5 / 9 would be integer 0. For
                 // example, 212 gives 100.
@@ -55,6 +59,8 @@ namespace Calceng.Pages
         {
             try
             {
+                textBlock8.Text = String.Empty;
+                textBlock7.Text = String.Empty;
                 double kelvin=Convert.ToDouble(textBox3.Text);
                 // For example, 0 gives -273.15 Celsius and -459.67 Fahrenheit; values below zero
                 // are not rejected.

@@ -6,10 +6,13 @@ namespace Calceng.Tests
     public class CalcTests
     {
         [Fact]
-        public void AddsTwoNumbersAndADigitNextStartsANewEntry()
+        public void AddsTwoNumbersGoesOnFromTheResultAndADigitNextStartsANewEntry()
         {
-            var screen = Phone.LastScreen(Phone.Run("tap button1", "tap button1", "tap button2", "tap textBlock3", "tap button3", "tap textBlock7", "tap button4"));
-            Assert.Contains("  textBlock1: 12+3 = 15", screen);
+            var output = Phone.Run("tap button1", "tap button1", "tap button2", "tap textBlock3", "tap button3", "tap textBlock7",
+                "tap textBlock5", "tap button2", "tap textBlock7", "tap button4");
+            Assert.Contains("  textBlock1: 12+3 = 15", output);
+            var screen = Phone.LastScreen(output);
+            Assert.Contains("  textBlock1: 15× 2 = 30", screen);
             Assert.Contains("  textBlock2: 4", screen);
         }
 

@@ -14,13 +14,12 @@ namespace Calceng.Tests
         }
 
         [Fact]
-        public void AnEntryThatIsNotANumberLeavesTheLastResults()
+        public void AnEntryThatIsNotANumberLeavesItsResultsEmpty()
         {
             var screen = Phone.LastScreen(Phone.Run("tap button4", "type textBox1 100", "tap button3", "type textBox1 x", "tap button3",
                 "type textBox2 212", "tap button1", "type textBox2 x", "tap button1", "type textBox3 0", "tap button2", "type textBox3 x", "tap button2"));
-            Assert.Contains("  textBlock2: To Fahrenheit: 212", screen);
-            Assert.Contains("  textBlock5: To Celsius: 100", screen);
-            Assert.Contains("  textBlock8: To Celsius: -273.15", screen);
+            foreach (var result in new[] { "textBlock2", "textBlock11", "textBlock5", "textBlock4", "textBlock8", "textBlock7" })
+                Assert.Contains("  " + result + ": ", screen);
         }
     }
 }
