@@ -37,7 +37,7 @@ namespace Microsoft.Phone.Controls
             if (pageClass == null)
             {
                 page = new PhoneApplicationPage();
-                Application.LoadComponent(page, source);
+                Application.Load(xaml, page, page);
             }
             else
                 page = (PhoneApplicationPage)Activator.CreateInstance(Application.Current.GetType().Assembly.GetType(pageClass));

@@ -53,7 +53,7 @@ namespace System.Windows
         }
 
         /// <summary>Sets the element's attributes, binds its events to the component's methods and loads its children.</summary>
-        static object Load(XElement xaml, object element, object component)
+        internal static object Load(XElement xaml, object element, object component)
         {
             if (element == null)
             {
