@@ -138,8 +138,7 @@ namespace Calceng.Pages
             textBlock7.FontWeight = FontWeights.Normal;
             try
             {
-                double operand;
-                operand = double.Parse(textBlock2.Text);
+                double operand = double.Parse(textBlock2.Text);
 
                 // Only the last operator is used; pressing another one replaces temp with the
                 // current entry, so there is no chaining.
